@@ -1,0 +1,18 @@
+using UnityEngine;
+
+[System.Serializable]
+public class DynamicText : MonoBehaviour
+{
+	public Color color;
+	
+	public string text = System.String.Empty;
+	
+	public DynamicText()
+	{
+	}
+
+	public virtual void SetText(string input)
+	{
+		text = input;
+	}
+}

@@ -1,0 +1,154 @@
+// Stands in for Unity's renderers, sound, physics, camera, input, screen, resources, application and WWW:
+// each keeps its values and does no rendering, no sound and no physics.
+using System;
+using System.Buffers.Binary;
+using System.Collections.Generic;
+using System.IO;
+
+namespace UnityEngine
+{
+	public class SpriteRenderer : Component
+	{
+		public Color color = new Color(1, 1, 1, 1);
+
+		public Sprite sprite;
+	}
+
+	public class Sprite : Object
+	{
+		public Rect rect;
+
+		public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
+		{
+			return new Sprite { rect = rect };
+		}
+	}
+
+	public class Texture2D : Object
+	{
+		public int width;
+
+		public int height;
+
+		public Texture2D(int width, int height)
+		{
+			this.width = width;
+			this.height = height;
+		}
+
+		// Takes the size from a PNG's IHDR chunk; no pixels are decoded.
+		public virtual bool LoadImage(byte[] data)
+		{
+			byte[] signature = { 137, 80, 78, 71, 13, 10, 26, 10 };
+			if (data.Length < 24 || !data.AsSpan(0, 8).SequenceEqual(signature))
+			{
+				return false;
+			}
+			width = BinaryPrimitives.ReadInt32BigEndian(data.AsSpan(16));
+			height = BinaryPrimitives.ReadInt32BigEndian(data.AsSpan(20));
+			return true;
+		}
+
+		public virtual void Apply()
+		{
+		}
+	}
+
+	public class AudioSource : Behaviour
+	{
+		public float pitch = 1;
+
+		public bool isPlaying;
+
+		public virtual void Play()
+		{
+			isPlaying = true;
+		}
+	}
+
+	public class Collider2D : Behaviour
+	{
+	}
+
+	public class Camera : Behaviour
+	{
+		public static Camera main;
+
+		public float orthographicSize = 5;
+
+		public virtual Vector3 ScreenToWorldPoint(Vector3 point)
+		{
+			float unit = 2 * orthographicSize / Screen.height;
+			Vector3 centre = transform.position;
+			return new Vector3(centre.x + (point.x - Screen.width / 2f) * unit, centre.y + (point.y - Screen.height / 2f) * unit, point.z);
+		}
+	}
+
+	public static class Input
+	{
+		public static Vector3 mousePosition;
+	}
+
+	public static class Screen
+	{
+		public static int width = 1920;
+
+		public static int height = 1080;
+	}
+
+	public class TextAsset : Object
+	{
+		public string text;
+	}
+
+	public static class Resources
+	{
+		public static Object Load(string path)
+		{
+			string file = Path.Combine("Resources", path + ".txt");
+			return File.Exists(file) ? new TextAsset { text = File.ReadAllText(file) } : null;
+		}
+	}
+
+	public static class Application
+	{
+		public static string persistentDataPath = Directory.GetCurrentDirectory();
+
+		// The web page is not rebuilt: the script it would run is written out.
+		public static void ExternalEval(string script)
+		{
+			System.Console.WriteLine(script);
+		}
+	}
+
+	public class WWWForm
+	{
+		internal readonly List<KeyValuePair<string, string>> fields = new List<KeyValuePair<string, string>>();
+
+		public virtual void AddField(string fieldName, int i)
+		{
+			fields.Add(new KeyValuePair<string, string>(fieldName, i.ToString()));
+		}
+	}
+
+	// Posts at once and waits for the reply; HttpClient takes its proxy from http_proxy.
+	public class WWW
+	{
+		public string text = System.String.Empty;
+
+		public WWW(string url, WWWForm form)
+		{
+			try
+			{
+				using (System.Net.Http.HttpClient client = new System.Net.Http.HttpClient())
+				{
+					System.Net.Http.HttpResponseMessage reply = client.PostAsync(url, new System.Net.Http.FormUrlEncodedContent(form.fields)).Result;
+					text = reply.Content.ReadAsStringAsync().Result;
+				}
+			}
+			catch (System.AggregateException)
+			{
+			}
+		}
+	}
+}
