@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 
 // Does the engine's part, one command a scene: builds the scene, calls what Unity calls and prints what it shows.
@@ -10,8 +11,11 @@ public static class Program
 			case "levelselect":
 				LevelSelect(args);
 				break;
+			case "keys":
+				Keys(args);
+				break;
 			default:
-				System.Console.WriteLine("commands: levelselect PACK WORLD DONE MOVE...");
+				System.Console.WriteLine("commands: levelselect PACK WORLD DONE MOVE... | keys WORD...");
 				System.Environment.Exit(2);
 				break;
 		}
@@ -26,6 +30,21 @@ public static class Program
 		{
 			Scenes.Move(guy, args[n]);
 			System.Console.WriteLine(args[n] + ": group " + Scenes.Shown(guy) + " shown, world " + guy.CurrentWorld() + ", guy at " + guy.transform.position);
+		}
+	}
+
+	public static void Keys(string[] args)
+	{
+		KeysScene scene = new KeysScene(args.Skip(1).Count(w => !new[] { "save", "reset", "level", "entrance", "gameover" }.Contains(w)));
+		for (int n = 1; n < args.Length; n++)
+		{
+			scene.Word(args[n], 25);
+			System.Console.WriteLine(args[n] + ": keys " + Globals.keys + ", unconfirmed [" + string.Join(" ", Globals.unconfirmedkeys.ToArray()) + "], room [" + string.Join(" ", Globals.roomconfirmedkeys.ToArray()) + "], level [" + string.Join(" ", Globals.levelconfirmedkeys.ToArray()) + "], counter alpha " + scene.counter.dt.color.a);
+			foreach (KeysCode key in scene.keys)
+			{
+				AudioSource sound = (AudioSource)key.GetComponent(typeof(AudioSource));
+				System.Console.WriteLine("  key at " + key.transform.position + ", " + ((SpriteRenderer)key.GetComponent(typeof(SpriteRenderer))).color + ", pitch " + sound.pitch + (sound.isPlaying ? ", played" : System.String.Empty));
+			}
 		}
 	}
 }
