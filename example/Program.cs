@@ -14,8 +14,11 @@ public static class Program
 			case "keys":
 				Keys(args);
 				break;
+			case "list":
+				List(args);
+				break;
 			default:
-				System.Console.WriteLine("commands: levelselect PACK WORLD DONE MOVE... | keys WORD...");
+				System.Console.WriteLine("commands: levelselect PACK WORLD DONE MOVE... | keys WORD... | list NAME CREATOR RATING VOTES DIFFICULTY ID DATA PLAYS XL DRAG [DONE...]");
 				System.Environment.Exit(2);
 				break;
 		}
@@ -46,5 +49,17 @@ public static class Program
 				System.Console.WriteLine("  key at " + key.transform.position + ", " + ((SpriteRenderer)key.GetComponent(typeof(SpriteRenderer))).color + ", pitch " + sound.pitch + (sound.isPlaying ? ", played" : System.String.Empty));
 			}
 		}
+	}
+
+	public static void List(string[] args)
+	{
+		Globals.playerlevelscomplete = args.Skip(11).ToArray();
+		ListEntryCode entry = Scenes.List();
+		entry.Init(args[1], args[2], args[3], args[4], args[5], args[6], args[7], args[8], args[9] == "true");
+		TMPro.TextMeshPro[] labels = { entry.nametext, entry.creatortext, entry.ratingtext, entry.votestext, entry.difficultytext, entry.completiontext };
+		System.Console.WriteLine(string.Join(" | ", labels.Select(l => l.text)) + ", star " + entry.star.color + ", checkmark " + entry.checkmark.activeSelf + ", padlock " + entry.padlock.activeSelf);
+		Scenes.Tap(entry, float.Parse(args[10]));
+		System.Console.WriteLine("playerlevelid " + Globals.playerlevelid + ", plid " + Globals.plid + ", plrating " + Globals.plrating + ", plplays " + Globals.plplays + ", plusername " + Globals.plusername + ", rooms [" + string.Join(" ", Globals.worldcode ?? new string[0]) + "], firstroom " + Globals.firstroom);
+		System.Console.WriteLine("loader shown " + GameObject.Find("loader").transform.GetChild(0).gameObject.activeSelf + ", xlonly shown " + ((PopulateListCode)Camera.main.GetComponent(typeof(PopulateListCode))).xlonly.activeSelf);
 	}
 }

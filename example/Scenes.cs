@@ -1,3 +1,4 @@
+using TMPro;
 using UnityEngine;
 
 // Builds the objects each scene holds, wires them as the editor would and calls what Unity calls on start.
@@ -57,5 +58,37 @@ public static class Scenes
 		}
 		guy.transform.position = pos;
 		guy.Update();
+	}
+
+	// The list screen's camera with the hidden XL-only notice, the loader with its hidden child, and one entry.
+	public static ListEntryCode List()
+	{
+		Camera.main = Make<Camera>("Main Camera");
+		GameObject notice = new GameObject("xlonly");
+		notice.SetActive(false);
+		Camera.main.gameObject.AddComponent<PopulateListCode>().xlonly = notice;
+		GameObject level = new GameObject("level");
+		level.SetActive(false);
+		level.transform.parent = new GameObject("loader").transform;
+		ListEntryCode entry = Make<ListEntryCode>("entry");
+		entry.nametext = Make<TextMeshPro>("name");
+		entry.creatortext = Make<TextMeshPro>("creator");
+		entry.ratingtext = Make<TextMeshPro>("rating");
+		entry.votestext = Make<TextMeshPro>("votes");
+		entry.difficultytext = Make<TextMeshPro>("difficulty");
+		entry.completiontext = Make<TextMeshPro>("completion");
+		entry.star = Make<SpriteRenderer>("star");
+		entry.checkmark = new GameObject("checkmark");
+		entry.padlock = new GameObject("padlock");
+		return entry;
+	}
+
+	// A tap: the mouse goes down at the screen's centre and up drag pixels lower.
+	public static void Tap(ListEntryCode entry, float drag)
+	{
+		Input.mousePosition = new Vector3(Screen.width / 2, Screen.height / 2, 0);
+		entry.OnMouseDown();
+		Input.mousePosition.y -= drag;
+		entry.OnMouseUp();
 	}
 }
