@@ -17,8 +17,15 @@ public static class Program
 			case "list":
 				List(args);
 				break;
+			case "level":
+				Scenes.Level(args[1]);
+				System.Console.WriteLine("rooms [" + string.Join("] [", Globals.worldcode) + "], room " + Globals.currentlevel + ", playing " + Globals.playing);
+				break;
+			case "image":
+				Image(args);
+				break;
 			default:
-				System.Console.WriteLine("commands: levelselect PACK WORLD DONE MOVE... | keys WORD... | list NAME CREATOR RATING VOTES DIFFICULTY ID DATA PLAYS XL DRAG [DONE...]");
+				System.Console.WriteLine("commands: see README.md");
 				System.Environment.Exit(2);
 				break;
 		}
@@ -61,5 +68,34 @@ public static class Program
 		Scenes.Tap(entry, float.Parse(args[10]));
 		System.Console.WriteLine("playerlevelid " + Globals.playerlevelid + ", plid " + Globals.plid + ", plrating " + Globals.plrating + ", plplays " + Globals.plplays + ", plusername " + Globals.plusername + ", rooms [" + string.Join(" ", Globals.worldcode ?? new string[0]) + "], firstroom " + Globals.firstroom);
 		System.Console.WriteLine("loader shown " + GameObject.Find("loader").transform.GetChild(0).gameObject.activeSelf + ", xlonly shown " + ((PopulateListCode)Camera.main.GetComponent(typeof(PopulateListCode))).xlonly.activeSelf);
+	}
+
+	public static void Image(string[] args)
+	{
+		Screen.width = int.Parse(args[1]);
+		Globals.currentuserlevel = int.Parse(args[2]);
+		LoadLevelImage image = Scenes.Image();
+		SpriteRenderer sr = (SpriteRenderer)image.GetComponent(typeof(SpriteRenderer));
+		System.Action<System.Action> frame = call =>
+		{
+			Sprite old = sr.sprite;
+			call();
+			if (sr.sprite != old)
+			{
+				System.Console.WriteLine("image " + sr.sprite.rect.width + "x" + sr.sprite.rect.height + " at scale " + image.transform.localScale);
+			}
+		};
+		frame(image.OnEnable);
+		for (int n = 3; n < args.Length; n++)
+		{
+			Globals.currentuserlevel = int.Parse(args[n]);
+			frame(image.Update);
+		}
+		image.ReloadImage();
+		System.Console.WriteLine("reload");
+		for (int n = 0; n < 6; n++)
+		{
+			frame(image.Update);
+		}
 	}
 }

@@ -91,4 +91,17 @@ public static class Scenes
 		Input.mousePosition.y -= drag;
 		entry.OnMouseUp();
 	}
+
+	public static void Level(string name)
+	{
+		Globals.leveltoload = name;
+		LoadLevel level = Make<LoadLevel>("level");
+		level.loader = Make<ClickToChangeLevel>("loader");
+		level.Start();
+	}
+
+	public static LoadLevelImage Image()
+	{
+		return Make<SpriteRenderer>("image").gameObject.AddComponent<LoadLevelImage>();
+	}
 }
