@@ -1,5 +1,6 @@
 using System.Linq;
 using UnityEngine;
+using static System.Console;
 
 // Does the engine's part, one command a scene: builds the scene, calls what Unity calls and prints what it shows.
 public static class Program
@@ -19,13 +20,18 @@ public static class Program
 				break;
 			case "level":
 				Scenes.Level(args[1]);
-				System.Console.WriteLine("rooms [" + string.Join("] [", Globals.worldcode) + "], room " + Globals.currentlevel + ", playing " + Globals.playing);
+				WriteLine("rooms [" + string.Join("] [", Globals.worldcode) + "], room " + Globals.currentlevel + ", playing " + Globals.playing);
 				break;
 			case "image":
 				Image(args);
 				break;
+			case "play":
+				Globals.playerlevelid = int.Parse(args[1]);
+				GameObject guy = Scenes.Play().guy;
+				WriteLine("guy at " + guy.transform.position + " scaled " + guy.transform.localScale + ", room " + Globals.currentlevel + ", firstroom " + Globals.firstroom + ", playing " + Globals.playing);
+				break;
 			default:
-				System.Console.WriteLine("commands: see README.md");
+				WriteLine("commands: see README.md");
 				System.Environment.Exit(2);
 				break;
 		}
@@ -35,11 +41,11 @@ public static class Program
 	{
 		string[] done = args[3].Length > 0 ? args[3].Split(',') : new string[0];
 		LevelSelectGuyCode guy = Scenes.LevelSelect(args[1], int.Parse(args[2]), done);
-		System.Console.WriteLine("group " + Scenes.Shown(guy) + " shown");
+		WriteLine("group " + Scenes.Shown(guy) + " shown");
 		for (int n = 4; n < args.Length; n++)
 		{
 			Scenes.Move(guy, args[n]);
-			System.Console.WriteLine(args[n] + ": group " + Scenes.Shown(guy) + " shown, world " + guy.CurrentWorld() + ", guy at " + guy.transform.position);
+			WriteLine(args[n] + ": group " + Scenes.Shown(guy) + " shown, world " + guy.CurrentWorld() + ", guy at " + guy.transform.position);
 		}
 	}
 
@@ -49,11 +55,11 @@ public static class Program
 		for (int n = 1; n < args.Length; n++)
 		{
 			scene.Word(args[n], 25);
-			System.Console.WriteLine(args[n] + ": keys " + Globals.keys + ", unconfirmed [" + string.Join(" ", Globals.unconfirmedkeys.ToArray()) + "], room [" + string.Join(" ", Globals.roomconfirmedkeys.ToArray()) + "], level [" + string.Join(" ", Globals.levelconfirmedkeys.ToArray()) + "], counter alpha " + scene.counter.dt.color.a);
+			WriteLine(args[n] + ": keys " + Globals.keys + " [" + string.Join(" ", Globals.unconfirmedkeys.ToArray()) + "] [" + string.Join(" ", Globals.roomconfirmedkeys.ToArray()) + "] [" + string.Join(" ", Globals.levelconfirmedkeys.ToArray()) + "], counter alpha " + scene.counter.dt.color.a);
 			foreach (KeysCode key in scene.keys)
 			{
 				AudioSource sound = (AudioSource)key.GetComponent(typeof(AudioSource));
-				System.Console.WriteLine("  key at " + key.transform.position + ", " + ((SpriteRenderer)key.GetComponent(typeof(SpriteRenderer))).color + ", pitch " + sound.pitch + (sound.isPlaying ? ", played" : System.String.Empty));
+				WriteLine("  key at " + key.transform.position + ", " + ((SpriteRenderer)key.GetComponent(typeof(SpriteRenderer))).color + ", pitch " + sound.pitch + (sound.isPlaying ? ", played" : System.String.Empty));
 			}
 		}
 	}
@@ -64,10 +70,10 @@ public static class Program
 		ListEntryCode entry = Scenes.List();
 		entry.Init(args[1], args[2], args[3], args[4], args[5], args[6], args[7], args[8], args[9] == "true");
 		TMPro.TextMeshPro[] labels = { entry.nametext, entry.creatortext, entry.ratingtext, entry.votestext, entry.difficultytext, entry.completiontext };
-		System.Console.WriteLine(string.Join(" | ", labels.Select(l => l.text)) + ", star " + entry.star.color + ", checkmark " + entry.checkmark.activeSelf + ", padlock " + entry.padlock.activeSelf);
+		WriteLine(string.Join(" | ", labels.Select(l => l.text)) + ", star " + entry.star.color + ", checkmark " + entry.checkmark.activeSelf + ", padlock " + entry.padlock.activeSelf);
 		Scenes.Tap(entry, float.Parse(args[10]));
-		System.Console.WriteLine("playerlevelid " + Globals.playerlevelid + ", plid " + Globals.plid + ", plrating " + Globals.plrating + ", plplays " + Globals.plplays + ", plusername " + Globals.plusername + ", rooms [" + string.Join(" ", Globals.worldcode ?? new string[0]) + "], firstroom " + Globals.firstroom);
-		System.Console.WriteLine("loader shown " + GameObject.Find("loader").transform.GetChild(0).gameObject.activeSelf + ", xlonly shown " + ((PopulateListCode)Camera.main.GetComponent(typeof(PopulateListCode))).xlonly.activeSelf);
+		WriteLine("level " + Globals.playerlevelid + " " + Globals.plid + " " + Globals.plrating + " " + Globals.plplays + " " + Globals.plusername + ", rooms [" + string.Join(" ", Globals.worldcode ?? new string[0]) + "], firstroom " + Globals.firstroom);
+		WriteLine("loader shown " + GameObject.Find("loader").transform.GetChild(0).gameObject.activeSelf + ", xlonly shown " + ((PopulateListCode)Camera.main.GetComponent(typeof(PopulateListCode))).xlonly.activeSelf);
 	}
 
 	public static void Image(string[] args)
@@ -82,7 +88,7 @@ public static class Program
 			call();
 			if (sr.sprite != old)
 			{
-				System.Console.WriteLine("image " + sr.sprite.rect.width + "x" + sr.sprite.rect.height + " at scale " + image.transform.localScale);
+				WriteLine("image " + sr.sprite.rect.width + "x" + sr.sprite.rect.height + " at scale " + image.transform.localScale);
 			}
 		};
 		frame(image.OnEnable);
@@ -92,7 +98,6 @@ public static class Program
 			frame(image.Update);
 		}
 		image.ReloadImage();
-		System.Console.WriteLine("reload");
 		for (int n = 0; n < 6; n++)
 		{
 			frame(image.Update);

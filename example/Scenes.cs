@@ -1,7 +1,7 @@
 using TMPro;
 using UnityEngine;
 
-// Builds the objects each scene holds, wires them as the editor would and calls what Unity calls on start.
+// Builds a scene's objects, wires them as the editor would and calls what Unity calls on start.
 public static class Scenes
 {
 	public static T Make<T>(string name) where T : Component, new()
@@ -37,14 +37,12 @@ public static class Scenes
 		return guy;
 	}
 
-	// The group shown, 1 to 4.
 	public static int Shown(LevelSelectGuyCode guy)
 	{
 		GameObject[] groups = { guy.level1, guy.level2, guy.level3, guy.level4 };
 		return System.Array.FindIndex(groups, g => g.activeSelf) + 1;
 	}
 
-	// Puts the guy just past that edge of the screen for one frame.
 	public static void Move(LevelSelectGuyCode guy, string edge)
 	{
 		Vector3 pos = guy.transform.position;
@@ -60,7 +58,6 @@ public static class Scenes
 		guy.Update();
 	}
 
-	// The list screen's camera with the hidden XL-only notice, the loader with its hidden child, and one entry.
 	public static ListEntryCode List()
 	{
 		Camera.main = Make<Camera>("Main Camera");
@@ -83,7 +80,7 @@ public static class Scenes
 		return entry;
 	}
 
-	// A tap: the mouse goes down at the screen's centre and up drag pixels lower.
+	// The mouse goes down at the screen's centre and up drag pixels lower.
 	public static void Tap(ListEntryCode entry, float drag)
 	{
 		Input.mousePosition = new Vector3(Screen.width / 2, Screen.height / 2, 0);
@@ -103,5 +100,16 @@ public static class Scenes
 	public static LoadLevelImage Image()
 	{
 		return Make<SpriteRenderer>("image").gameObject.AddComponent<LoadLevelImage>();
+	}
+
+	public static LoadPlayerLevel Play()
+	{
+		LoadPlayerLevel play = Make<LoadPlayerLevel>("play");
+		play.loader = Make<ClickToChangeLevel>("loader");
+		play.guy = new GameObject("Guy");
+		play.guy.transform.position = new Vector2(3, 2);
+		play.guy.transform.localScale = new Vector3(2, 2, 1);
+		play.Start();
+		return play;
 	}
 }

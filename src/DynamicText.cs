@@ -5,7 +5,7 @@ public class DynamicText : MonoBehaviour
 {
 	public Color color;
 	
-	public string text = System.String.Empty;
+	public string text;
 	
 	public DynamicText()
 	{

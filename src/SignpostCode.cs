@@ -3,7 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public class SignpostCode : MonoBehaviour
 {
-	public string message = System.String.Empty;
+	public string message;
 	
 	public SignpostCode()
 	{

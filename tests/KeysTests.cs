@@ -12,11 +12,6 @@ public class KeysTests
 		Globals.levelconfirmedkeys.Clear();
 	}
 
-	private static string[] List(UnityScript.Lang.Array keys)
-	{
-		return (string[])keys.ToArray(typeof(string));
-	}
-
 	[Fact]
 	public void CounterFadesInWhileKeysAreHeldAndOutWhenNone()
 	{
@@ -40,10 +35,9 @@ public class KeysTests
 		KeysCode key = scene.keys[1];
 		AudioSource sound = (AudioSource)key.GetComponent(typeof(AudioSource));
 		Assert.Equal(2, Globals.keys);
-		Assert.Equal(new[] { "l0|0p4|2", "l0|0p6|2" }, List(Globals.unconfirmedkeys));
+		Assert.Equal(new object[] { "l0|0p4|2", "l0|0p6|2" }, Globals.unconfirmedkeys.ToArray());
 		Assert.Equal(0.9f, sound.pitch, 3);
 		Assert.True(sound.isPlaying);
-		// Halfway from the holder at (1.92, 0.64) to the counter at (7.8, -4.1).
 		Assert.Equal(4.86f, key.transform.position.x, 3);
 		Assert.Equal(-1.73f, key.transform.position.y, 3);
 		for (int n = 0; n < 11; n++)
@@ -73,18 +67,18 @@ public class KeysTests
 		scene.Word("bomb", 25);
 		scene.Word("reset", 1);
 		Assert.Empty(Globals.unconfirmedkeys);
-		Assert.Equal(new[] { "l0|0p4|2" }, List(Globals.roomconfirmedkeys));
+		Assert.Equal(new object[] { "l0|0p4|2" }, Globals.roomconfirmedkeys.ToArray());
 		Assert.Equal(500.64f, scene.keys[0].transform.position.y, 3);
 		Assert.Equal(new Vector2(1.92f, 0.64f), (Vector2)scene.keys[1].transform.position);
 		Assert.False(scene.keys[1].collect);
 		scene.Word("level", 1);
-		Assert.Equal(new[] { "l0|0p4|2" }, List(Globals.levelconfirmedkeys));
+		Assert.Equal(new object[] { "l0|0p4|2" }, Globals.levelconfirmedkeys.ToArray());
 		Assert.Empty(Globals.roomconfirmedkeys);
 		scene.Word("balloonproof", 1);
 		scene.Word("save", 1);
 		scene.Word("entrance", 1);
 		Assert.Empty(Globals.roomconfirmedkeys);
-		Assert.Equal(new[] { "l0|0p4|2" }, List(Globals.levelconfirmedkeys));
+		Assert.Equal(new object[] { "l0|0p4|2" }, Globals.levelconfirmedkeys.ToArray());
 		scene.Word("gameover", 1);
 		Assert.Equal(0, Globals.keys);
 		Assert.Empty(Globals.levelconfirmedkeys);

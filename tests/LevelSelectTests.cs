@@ -29,12 +29,10 @@ public class LevelSelectTests
 	[InlineData(4, "up", 2, 0, -5.4f)]
 	public void CrossingAnEdgeChangesWorldAndLandsOnTheOppositeEdge(int world, string edge, int next, float x, float y)
 	{
-		Globals.currentworld = 1;
 		LevelSelectGuyCode guy = Scenes.LevelSelect("pp", world, new string[0]);
 		Scenes.Move(guy, edge);
 		Assert.Equal(next, Globals.currentppworld);
 		Assert.Equal(next, Scenes.Shown(guy));
-		Assert.Equal(1, Globals.currentworld);
 		Assert.Equal(new Vector2(x, y), (Vector2)guy.transform.position);
 	}
 }

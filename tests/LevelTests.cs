@@ -21,8 +21,10 @@ public class LevelTests
 	public void LoadLevelImageLoadsOnANewLevelAndOnceOnTheSixthUpdateAfterReload()
 	{
 		Application.persistentDataPath = Directory.CreateTempSubdirectory().FullName;
-		File.WriteAllBytes(Application.persistentDataPath + "/7.png", new byte[] { 137, 80, 78, 71, 13, 10, 26, 10, 0, 0, 0, 13, 73, 72, 68, 82, 0, 0, 0, 200, 0, 0, 0, 100 });
-		File.WriteAllBytes(Application.persistentDataPath + "/8.png", new byte[] { 137, 80, 78, 71, 13, 10, 26, 10, 0, 0, 0, 13, 73, 72, 68, 82, 0, 0, 0, 64, 0, 0, 0, 64 });
+		foreach (byte[] size in new[] { new byte[] { 7, 200, 100 }, new byte[] { 8, 64, 64 } })
+		{
+			File.WriteAllBytes(Application.persistentDataPath + "/" + size[0] + ".png", new byte[] { 137, 80, 78, 71, 13, 10, 26, 10, 0, 0, 0, 13, 73, 72, 68, 82, 0, 0, 0, size[1], 0, 0, 0, size[2] });
+		}
 		Screen.width = 960;
 		Globals.currentuserlevel = 7;
 		LoadLevelImage image = Scenes.Image();

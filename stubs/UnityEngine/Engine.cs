@@ -1,5 +1,4 @@
-// Stands in for Unity's renderers, sound, physics, camera, input, screen, resources, application and WWW:
-// each keeps its values and does no rendering, no sound and no physics.
+// Stands in for the rest of Unity that the scripts use: values are kept; nothing is drawn, played or simulated.
 using System;
 using System.Buffers.Binary;
 using System.Collections.Generic;
@@ -39,8 +38,7 @@ namespace UnityEngine
 		// Takes the size from a PNG's IHDR chunk; no pixels are decoded.
 		public virtual bool LoadImage(byte[] data)
 		{
-			byte[] signature = { 137, 80, 78, 71, 13, 10, 26, 10 };
-			if (data.Length < 24 || !data.AsSpan(0, 8).SequenceEqual(signature))
+			if (data.Length < 24 || !data.AsSpan(0, 8).SequenceEqual(new byte[] { 137, 80, 78, 71, 13, 10, 26, 10 }))
 			{
 				return false;
 			}
@@ -114,7 +112,6 @@ namespace UnityEngine
 	{
 		public static string persistentDataPath = Directory.GetCurrentDirectory();
 
-		// The web page is not rebuilt: the script it would run is written out.
 		public static void ExternalEval(string script)
 		{
 			System.Console.WriteLine(script);

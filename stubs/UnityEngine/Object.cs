@@ -59,7 +59,7 @@ namespace UnityEngine
 			System.Console.WriteLine(message);
 		}
 
-		// Runs the routine to its end at once; a WWW has its reply before it is yielded.
+		// Runs the routine to its end at once.
 		public virtual void StartCoroutine(IEnumerator routine)
 		{
 			while (routine.MoveNext())
@@ -74,7 +74,7 @@ namespace UnityEngine
 
 		internal readonly List<Component> components = new List<Component>();
 
-		public string tag = "Untagged";
+		public string tag;
 
 		public Transform transform;
 
@@ -106,7 +106,7 @@ namespace UnityEngine
 			return components.Find(type.IsInstanceOfType);
 		}
 
-		// The newest match, so a scene never finds an older scene's object of the same name.
+		// The newest match: a scene never finds an older scene's objects.
 		public static GameObject Find(string name)
 		{
 			return all.FindLast(g => g.name == name && g.activeSelf && g);

@@ -3,7 +3,7 @@ namespace TMPro
 {
 	public class TextMeshPro : UnityEngine.Behaviour
 	{
-		public string text = System.String.Empty;
+		public string text;
 	}
 }
 
