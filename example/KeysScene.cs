@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-// A room with the guy, the key counter, a loader and a key a tag word: each key under a holder at its grid spot.
+// A room with the guy, the key counter, a loader and keys, each under a holder at its grid spot.
 public class KeysScene
 {
 	public GuyCode guy;

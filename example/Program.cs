@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using static System.Console;
 
-// Does the engine's part, one command a scene: builds the scene, calls what Unity calls and prints what it shows.
+// Does the engine's part, one command a scene, and prints what the scene shows.
 public static class Program
 {
 	public static void Main(string[] args)
@@ -30,6 +30,15 @@ public static class Program
 				GameObject guy = Scenes.Play().guy;
 				WriteLine("guy at " + guy.transform.position + " scaled " + guy.transform.localScale + ", room " + Globals.currentlevel + ", firstroom " + Globals.firstroom + ", playing " + Globals.playing);
 				break;
+			case "kongregate":
+				bool shown = Scenes.Kongregate(args[1]).k.activeSelf;
+				WriteLine("kongregate " + Globals.kongregate + ", k shown " + shown);
+				break;
+			case "lock":
+				LockCode door = Scenes.Lock(int.Parse(args[1]));
+				door.Start();
+				WriteLine("door \"" + door.dt.text + "\", sign \"" + door.sign.message + "\", door there " + (bool)door + ", sign there " + (bool)door.sign);
+				break;
 			default:
 				WriteLine("commands: see README.md");
 				System.Environment.Exit(2);
@@ -39,8 +48,7 @@ public static class Program
 
 	public static void LevelSelect(string[] args)
 	{
-		string[] done = args[3].Length > 0 ? args[3].Split(',') : new string[0];
-		LevelSelectGuyCode guy = Scenes.LevelSelect(args[1], int.Parse(args[2]), done);
+		LevelSelectGuyCode guy = Scenes.LevelSelect(args[1], int.Parse(args[2]), args[3].Split(',', System.StringSplitOptions.RemoveEmptyEntries));
 		WriteLine("group " + Scenes.Shown(guy) + " shown");
 		for (int n = 4; n < args.Length; n++)
 		{
@@ -69,8 +77,7 @@ public static class Program
 		Globals.playerlevelscomplete = args.Skip(11).ToArray();
 		ListEntryCode entry = Scenes.List();
 		entry.Init(args[1], args[2], args[3], args[4], args[5], args[6], args[7], args[8], args[9] == "true");
-		TMPro.TextMeshPro[] labels = { entry.nametext, entry.creatortext, entry.ratingtext, entry.votestext, entry.difficultytext, entry.completiontext };
-		WriteLine(string.Join(" | ", labels.Select(l => l.text)) + ", star " + entry.star.color + ", checkmark " + entry.checkmark.activeSelf + ", padlock " + entry.padlock.activeSelf);
+		WriteLine(string.Join(" | ", new[] { entry.nametext, entry.creatortext, entry.ratingtext, entry.votestext, entry.difficultytext, entry.completiontext }.Select(l => l.text)) + ", star " + entry.star.color + ", checkmark " + entry.checkmark.activeSelf + ", padlock " + entry.padlock.activeSelf);
 		Scenes.Tap(entry, float.Parse(args[10]));
 		WriteLine("level " + Globals.playerlevelid + " " + Globals.plid + " " + Globals.plrating + " " + Globals.plplays + " " + Globals.plusername + ", rooms [" + string.Join(" ", Globals.worldcode ?? new string[0]) + "], firstroom " + Globals.firstroom);
 		WriteLine("loader shown " + GameObject.Find("loader").transform.GetChild(0).gameObject.activeSelf + ", xlonly shown " + ((PopulateListCode)Camera.main.GetComponent(typeof(PopulateListCode))).xlonly.activeSelf);
@@ -98,6 +105,7 @@ public static class Program
 			frame(image.Update);
 		}
 		image.ReloadImage();
+		WriteLine("reload");
 		for (int n = 0; n < 6; n++)
 		{
 			frame(image.Update);

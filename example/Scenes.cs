@@ -46,14 +46,8 @@ public static class Scenes
 	public static void Move(LevelSelectGuyCode guy, string edge)
 	{
 		Vector3 pos = guy.transform.position;
-		if (edge == "left" || edge == "right")
-		{
-			pos.x = edge == "right" ? 9.7f : -9.7f;
-		}
-		else
-		{
-			pos.y = edge == "up" ? 5.5f : -5.5f;
-		}
+		pos.x = edge == "right" ? 9.7f : edge == "left" ? -9.7f : pos.x;
+		pos.y = edge == "up" ? 5.5f : edge == "down" ? -5.5f : pos.y;
 		guy.transform.position = pos;
 		guy.Update();
 	}
@@ -111,5 +105,24 @@ public static class Scenes
 		play.guy.transform.localScale = new Vector3(2, 2, 1);
 		play.Start();
 		return play;
+	}
+
+	public static KongregateAPI Kongregate(string userinfo)
+	{
+		KongregateAPI api = Make<KongregateAPI>("KongregateAPI");
+		api.k = new GameObject("k");
+		api.k.SetActive(false);
+		api.Start();
+		api.OnKongregateAPILoaded(userinfo);
+		return api;
+	}
+
+	public static LockCode Lock(int value)
+	{
+		LockCode door = Make<DynamicText>("door").gameObject.AddComponent<LockCode>();
+		door.dt = (DynamicText)door.GetComponent(typeof(DynamicText));
+		door.sign = Make<SignpostCode>("sign");
+		door.value = value;
+		return door;
 	}
 }

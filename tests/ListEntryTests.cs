@@ -4,11 +4,11 @@ using Xunit;
 public class ListEntryTests
 {
 	[Theory]
-	[InlineData("4", "30", "0.5", "120", true, false, "4.00", "basic", "25% completion rate")]
-	[InlineData("3.5", "30", "1.5", "120", false, true, "3.50", "easy", "25% completion rate")]
-	[InlineData("2.999", "10", "2.5", "1000", false, false, "3.00", "medium", "1% completion rate")]
-	[InlineData("4.567", "200", "3.5", "100", false, false, "4.57", "hard", "100% completion rate")]
-	[InlineData("1", "0", "4.5", "10", false, false, "1.00", "?", "0% completion rate")]
+	[InlineData("4", "30", "0.5", "120", true, false, "4.00", "basic", "25")]
+	[InlineData("3.5", "30", "1.5", "120", false, true, "3.50", "easy", "25")]
+	[InlineData("2.999", "10", "2.5", "1000", false, false, "3.00", "medium", "1")]
+	[InlineData("4.567", "200", "3.5", "100", false, false, "4.57", "hard", "100")]
+	[InlineData("1", "0", "4.5", "10", false, false, "1.00", "?", "0")]
 	public void InitShowsTheEntrysLabelsCheckmarkAndPadlock(string rating, string votes, string difficulty, string plays, bool done, bool xl, string shownrating, string band, string completion)
 	{
 		Globals.playerlevelscomplete = done ? new[] { "7" } : new string[0];
@@ -16,7 +16,7 @@ public class ListEntryTests
 		entry.Init("Cave", "ann", rating, votes, difficulty, "7", "r1", plays, xl);
 		Assert.Equal(shownrating, entry.ratingtext.text);
 		Assert.Equal(band, entry.difficultytext.text);
-		Assert.Equal(completion, entry.completiontext.text);
+		Assert.Equal(completion + "% completion rate", entry.completiontext.text);
 		Assert.Equal(done, entry.checkmark.activeSelf);
 		Assert.Equal(xl, entry.padlock.activeSelf);
 	}

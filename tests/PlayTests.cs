@@ -12,13 +12,9 @@ public class PlayTests
 	[InlineData(false)]
 	public void LoadPlayerLevelStartsTheLevelAndPostsThePlay(bool serverup)
 	{
-		System.Net.Sockets.TcpListener free = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
-		free.Start();
-		int port = ((IPEndPoint)free.LocalEndpoint).Port;
-		free.Stop();
-		HttpClient.DefaultProxy = new WebProxy("http://127.0.0.1:" + port);
+		HttpClient.DefaultProxy = new WebProxy("http://127.0.0.1:47831");
 		HttpListener listener = new HttpListener();
-		listener.Prefixes.Add("http://*:" + port + "/");
+		listener.Prefixes.Add("http://*:47831/");
 		string posted = null;
 		if (serverup)
 		{

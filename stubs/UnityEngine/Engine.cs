@@ -35,7 +35,6 @@ namespace UnityEngine
 			this.height = height;
 		}
 
-		// Takes the size from a PNG's IHDR chunk; no pixels are decoded.
 		public virtual bool LoadImage(byte[] data)
 		{
 			if (data.Length < 24 || !data.AsSpan(0, 8).SequenceEqual(new byte[] { 137, 80, 78, 71, 13, 10, 26, 10 }))
@@ -120,11 +119,11 @@ namespace UnityEngine
 
 	public class WWWForm
 	{
-		internal readonly List<KeyValuePair<string, string>> fields = new List<KeyValuePair<string, string>>();
+		internal readonly Dictionary<string, string> fields = new Dictionary<string, string>();
 
 		public virtual void AddField(string fieldName, int i)
 		{
-			fields.Add(new KeyValuePair<string, string>(fieldName, i.ToString()));
+			fields[fieldName] = i.ToString();
 		}
 	}
 
@@ -139,8 +138,7 @@ namespace UnityEngine
 			{
 				using (System.Net.Http.HttpClient client = new System.Net.Http.HttpClient())
 				{
-					System.Net.Http.HttpResponseMessage reply = client.PostAsync(url, new System.Net.Http.FormUrlEncodedContent(form.fields)).Result;
-					text = reply.Content.ReadAsStringAsync().Result;
+					text = client.PostAsync(url, new System.Net.Http.FormUrlEncodedContent(form.fields)).Result.Content.ReadAsStringAsync().Result;
 				}
 			}
 			catch (System.AggregateException)
