@@ -33,7 +33,7 @@ public class PlayTests
 		StringWriter output = new StringWriter();
 		System.Console.SetOut(output);
 		Globals.playerlevelid = 7;
-		Globals.playing = false;
+		Globals.playing = Globals.firstroom = false;
 		GameObject guy = Scenes.Play().guy;
 		System.Console.SetOut(console);
 		listener.Close();
