@@ -59,7 +59,7 @@ public class KeysScene
 		}
 		else if (word == "reset" || word == "entrance" || word == "gameover")
 		{
-			Globals.playing = word != "gameover";
+			Globals.playing &= word != "gameover";
 			Globals.reset = true;
 			if (word == "entrance")
 			{
