@@ -8,6 +8,8 @@ public class LoadLevelImage : MonoBehaviour
 	
 	public int reload;
 	
+	public Sprite sprite;
+	
 	public LoadLevelImage()
 	{
 		oldlevel = - 1;
@@ -43,7 +45,13 @@ public class LoadLevelImage : MonoBehaviour
 		var LoadedTexture = new Texture2D(100, 100);
 		LoadedTexture.LoadImage(LoadedData);
 		LoadedTexture.Apply();
-		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create(LoadedTexture, new Rect(0, 0, LoadedTexture.width, LoadedTexture.height), new Vector2(0.5f, 0.5f));
+		if (sprite != null)
+		{
+			Destroy(sprite.texture);
+			Destroy(sprite);
+		}
+		sprite = Sprite.Create(LoadedTexture, new Rect(0, 0, LoadedTexture.width, LoadedTexture.height), new Vector2(0.5f, 0.5f));
+		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = sprite;
 		float ht = Screen.width;
 		// Scale is inversely tied to screen width, e.g. 1920 pixels gives 0.59 and 960 gives 1.18;
 		// y copies x.

@@ -37,6 +37,7 @@ public class LoadPlayerLevel : MonoBehaviour
 		// The level is already running; the request only logs the server reply.
 		yield return www;
 		print(www.text);
+		www.Dispose();
 	}
 
 	public virtual void Main()

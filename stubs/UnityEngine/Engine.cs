@@ -1,4 +1,4 @@
-// Stands in for the rest of Unity that the scripts use: values are kept; nothing is drawn, played or simulated.
+// Stands in for the rest of Unity that the scripts use: values are kept; nothing is drawn or played.
 using System;
 using System.Buffers.Binary;
 using System.Collections.Generic;
@@ -17,9 +17,11 @@ namespace UnityEngine
 	{
 		public Rect rect;
 
+		public Texture2D texture;
+
 		public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
 		{
-			return new Sprite { rect = rect };
+			return new Sprite { rect = rect, texture = texture };
 		}
 	}
 
@@ -127,7 +129,7 @@ namespace UnityEngine
 		}
 	}
 
-	// Posts at once and waits for the reply; HttpClient takes its proxy from http_proxy.
+	// Posts at once and waits for the reply; the proxy comes from http_proxy.
 	public class WWW
 	{
 		public string text = System.String.Empty;
@@ -144,6 +146,10 @@ namespace UnityEngine
 			catch (System.AggregateException)
 			{
 			}
+		}
+
+		public virtual void Dispose()
+		{
 		}
 	}
 }
