@@ -145,7 +145,7 @@ public class KeysCode : MonoBehaviour
 	{
 		Globals.keys++;
 		Globals.unconfirmedkeys.Push(KeyID());
-		((AudioSource)GetComponent(typeof(AudioSource))).pitch = 0.8f + ((float)(Globals.keys % 8) + 0) / 20;
+		((AudioSource)GetComponent(typeof(AudioSource))).pitch = 0.8f + (float)(Globals.keys % 8) / 20;
 		((AudioSource)GetComponent(typeof(AudioSource))).Play();
 		printOut(Globals.unconfirmedkeys, "unconfirmedkeys");
 		printOut(Globals.roomconfirmedkeys, "roomconfirmedkeys");
@@ -185,17 +185,15 @@ public class KeysCode : MonoBehaviour
 
 	public virtual void RemoveUnconfirmedKeys(bool room, bool level)
 	{
+		Globals.unconfirmedkeys.Clear();
+		if (room)
 		{
-			Globals.unconfirmedkeys.Clear();
-			if (room)
-			{
-				Globals.roomconfirmedkeys.Clear();
-			}
-			if (level)
-			{
-				Globals.keys = 0;
-				Globals.levelconfirmedkeys.Clear();
-			}
+			Globals.roomconfirmedkeys.Clear();
+		}
+		if (level)
+		{
+			Globals.keys = 0;
+			Globals.levelconfirmedkeys.Clear();
 		}
 	}
 
