@@ -27,7 +27,7 @@ public class LoadPlayerLevel : MonoBehaviour
 		guy.transform.position = Vector2.zero;
 		guy.transform.localScale = new Vector2(1, 1);
 		Globals.currentlevel = new Vector2(10, 10);
-		StartCoroutine(loader.ChangeLevel(new Vector2(0, 0)));
+		StartCoroutine(loader.ChangeLevel(Vector2.zero));
 		Globals.firstroom = true;
 		Globals.playing = true;
 		WWWForm form = new WWWForm();
