@@ -135,10 +135,10 @@ public class ListEntryCode : MonoBehaviour
 				Globals.playerlevelid = id;
 				Globals.plid = System.String.Empty + id;
 				Globals.plrating = lrating;
-				Globals.plplays = System.String.Empty + plays;
+				Globals.plplays = plays;
 				Globals.plusername = username;
 				// Level data is split into rooms on "|" before the loader is shown.
-				Globals.worldcode = leveldata.Split("|"[0]);
+				Globals.worldcode = leveldata.Split('|');
 				GameObject.Find("loader").transform.GetChild(0).gameObject.SetActive(true);
 				Globals.firstroom = true;
 			}

@@ -15,13 +15,12 @@ public class LoadLevel : MonoBehaviour
 	{
 		TextAsset txt = Resources.Load("Levels/" + Globals.leveltoload) as TextAsset;
 		level = txt.text;
-		level = level.ToString();
 		print(level);
-		Globals.worldcode = level.Split("|"[0]);
+		Globals.worldcode = level.Split('|');
 		// Setting currentlevel to 10,10 first makes it differ from the target room so the change
 		// takes effect.
 		Globals.currentlevel = new Vector2(10, 10);
-		StartCoroutine(loader.ChangeLevel(new Vector2(0, 0)));
+		StartCoroutine(loader.ChangeLevel(Vector2.zero));
 		Globals.playing = true;
 	}
 
