@@ -40,8 +40,8 @@ public class LoadLevelImage : MonoBehaviour
 
 	public virtual void LoadImage(int id)
 	{
-		string Path = Application.persistentDataPath + "/" + id + ".png";
-		var LoadedData = File.ReadAllBytes(Path);
+		string path = Application.persistentDataPath + "/" + id + ".png";
+		var LoadedData = File.ReadAllBytes(path);
 		var LoadedTexture = new Texture2D(100, 100);
 		LoadedTexture.LoadImage(LoadedData);
 		LoadedTexture.Apply();
@@ -52,16 +52,15 @@ public class LoadLevelImage : MonoBehaviour
 		}
 		sprite = Sprite.Create(LoadedTexture, new Rect(0, 0, LoadedTexture.width, LoadedTexture.height), new Vector2(0.5f, 0.5f));
 		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = sprite;
-		float ht = Screen.width;
+		float screenwidth = Screen.width;
 		// Scale is inversely tied to screen width, e.g. 1920 pixels gives 0.59 and 960 gives 1.18;
 		// y copies x.
-		float scale = 1920 / ht * 0.59f;
+		float scale = 1920 / screenwidth * 0.59f;
 		Vector3 newscale = transform.localScale;
 		newscale.x = scale;
 		transform.localScale = newscale;
-		float scaleamount = transform.localScale.x;
 		newscale = transform.localScale;
-		newscale.y = scaleamount;
+		newscale.y = transform.localScale.x;
 		transform.localScale = newscale;
 	}
 
